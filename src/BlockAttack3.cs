@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class BlockAttack3 : MonoBehaviour
+{
+    public float min = 1;
+    public float max = 3;
+    private void Start()
+    {
+        //minimum en maximum afstand bepalen (x,y,z)
+        min = transform.position.x - 6;
+        max = transform.position.x + 6;
+
+    }
+    private void Update()
+    {
+        //block bewegingen bij lvl3 met PingPong
+        transform.position = new Vector3(Mathf.PingPong(Time.time * 2, max - min) + min, transform.position.y, transform.position.z);
+
+    }
+
+}
