@@ -18,7 +18,7 @@ public class CameraBehaviour : MonoBehaviour
 
     public AudioSource effectSource; //sound source voor de speler
     int clipIndex;
-    IEnumerator NextLevelAfterWait()
+    IEnumerator ReloadLevelAfterWait()
     {
         yield return new WaitForSeconds(2f);
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex); //reload scene na 2 seconden van speler.
@@ -111,7 +111,7 @@ public class CameraBehaviour : MonoBehaviour
     { //gekozen een willekeurig audioclip in de array en speelt hem als shot plus herlaadt het level na 2 seconden
         clipIndex = UnityEngine.Random.Range(0, clipArrayBlue.Length);
         effectSource.PlayOneShot(clipArrayBlue[clipIndex]);
-        StartCoroutine(NextLevelAfterWait());
+        StartCoroutine(ReloadLevelAfterWait());
     }
     void PlayRandomRedSave()
     { //gekozen een willekeurig audioclip in de array en speelt hem als shot

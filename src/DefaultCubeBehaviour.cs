@@ -17,7 +17,7 @@ public class DefaultCubeBehaviour : MonoBehaviour
 
     public AudioSource effectSource;//sound source voor de speler
     private int clipIndex;
-    IEnumerator NextLevelAfterWait()
+    IEnumerator ReloadLevelAfterWait()
     {
         yield return new WaitForSeconds(2f);
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex); //reload scene na 2 seconden van speler.
@@ -103,7 +103,7 @@ public class DefaultCubeBehaviour : MonoBehaviour
 
         effectSource.PlayOneShot(clipArrayRed[clipIndex]);
 
-        StartCoroutine(NextLevelAfterWait());
+        StartCoroutine(ReloadLevelAfterWait());
     }
     void PlayRandomBlueSave()
     {
